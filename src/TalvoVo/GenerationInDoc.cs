@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+using Microsoft.Office.Interop.Word;
+using Microsoft.Office.Interop;
+using Microsoft.Office.Core;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace TalvoVo
+{
+    internal class GenerationInDoc
+    {
+        public void CreatedFileDoc(string nameFile)
+        {
+            TextWriter gr = new StreamWriter(nameFile);
+            gr.WriteLine();
+            gr.Close();
+        }
+
+        public void OpenFile(object nameFileDoc)
+        {
+            Word.Application wordApp;
+            Word.Document wordDoc;
+
+            wordApp = new Word.Application();
+            object missing = Type.Missing;
+
+            wordDoc = wordApp.Documents.Open(ref nameFileDoc, ref missing, ref missing,
+                ref missing, ref missing, ref missing, ref missing, ref missing,
+                ref missing, ref missing, ref missing, ref missing, ref missing,
+                ref missing, ref missing, ref missing);
+
+            Console.WriteLine(wordDoc);
+        }
+
+        public void WriteFile(string text)
+        {
+            Object missing = Missing.Value;
+            Object start = 0;
+            Object end = 0;
+
+            Application wordApp;
+            Document wordDoc;
+
+            wordApp = new Application();
+            wordDoc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
+            Range wordRange = wordDoc.Range(ref start, ref missing);
+
+            wordRange.InsertAfter(text);
+        }
+
+        public void SaveFile(object saveName)
+        {
+            Word.Document wordDoc = null;
+            Word.Application app = new Word.Application();
+            
+            object missing = Missing.Value;
+            object oTrue = true;
+
+            wordDoc.SaveAs(ref saveName, ref missing, ref missing,
+                ref missing, ref missing, ref missing, ref missing, ref missing,
+                ref missing, ref missing, ref missing, ref missing, ref missing,
+                ref missing, ref missing, ref missing);
+
+            object Saveop = wordDoc;
+            app.Quit(ref Saveop, ref missing, ref missing);
+
+                app = null;
+
+            Console.WriteLine(wordDoc);
+        }
+    }
+}
