@@ -4,13 +4,14 @@ using System.Reflection;
 
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop;
-using Microsoft.Office.Core;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace TalvoVo
 {
     internal class GenerationInDoc
     {
+        private Document wordDoc;
+
         public void CreatedFileDoc(string nameFile)
         {
             TextWriter gr = new StreamWriter(nameFile);
@@ -41,7 +42,6 @@ namespace TalvoVo
             Object end = 0;
 
             Application wordApp;
-            Document wordDoc;
 
             wordApp = new Application();
             wordDoc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
@@ -52,7 +52,6 @@ namespace TalvoVo
 
         public void SaveFile(object saveName)
         {
-            Word.Document wordDoc = null;
             Word.Application app = new Word.Application();
             
             object missing = Missing.Value;

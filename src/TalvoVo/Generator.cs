@@ -8,7 +8,7 @@ namespace TalvoVo
 {
     internal class Generator
     {
-        public string url = @"D:\Documents and Settings\Admin\Мои документы\Visual Studio 2010\Projects\TalvoVo\TalvoVo\bin\Debug\new.doc";
+        public string url = "new.doc";
 
         public void GetGenerator(string fileXml)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace TalvoVo
 {
@@ -10,6 +11,15 @@ namespace TalvoVo
 
             OpenXmlFile openXml = new OpenXmlFile();
             openXml.GetOpenXmlFile(nameFileXML);
+
+            Generator generator = new Generator();
+            generator.GetGenerator(nameFileXML);
+
+            GenerationInDoc generationInDoc = new GenerationInDoc();
+            generationInDoc.CreatedFileDoc(generator.url);
+            generationInDoc.OpenFile(generator.url);
+            generationInDoc.WriteFile(File.ReadAllText(nameFileXML));
+            generationInDoc.SaveFile(generator.url);
 
             Console.ReadLine();
         }
