@@ -10,6 +10,7 @@ namespace TalvoVo
 {
     internal class GenerationInDoc
     {
+        private Application wordApp;
         private Document wordDoc;
 
         public void CreatedFileDoc(string nameFile)
@@ -21,9 +22,6 @@ namespace TalvoVo
 
         public void OpenFile(object nameFileDoc)
         {
-            Word.Application wordApp;
-            Word.Document wordDoc;
-
             wordApp = new Word.Application();
             object missing = Type.Missing;
 
@@ -41,10 +39,8 @@ namespace TalvoVo
             Object start = 0;
             Object end = 0;
 
-            Application wordApp;
-
-            wordApp = new Application();
-            wordDoc = wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
+            wordApp = wordApp ?? new Application();
+            wordDoc = wordDoc ?? wordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
             Range wordRange = wordDoc.Range(ref start, ref missing);
 
             wordRange.InsertAfter(text);
@@ -52,7 +48,7 @@ namespace TalvoVo
 
         public void SaveFile(object saveName)
         {
-            Word.Application app = new Word.Application();
+            Word.Application app = wordApp;
             
             object missing = Missing.Value;
             object oTrue = true;
@@ -62,7 +58,7 @@ namespace TalvoVo
                 ref missing, ref missing, ref missing, ref missing, ref missing,
                 ref missing, ref missing, ref missing);
 
-            object Saveop = wordDoc;
+            object Saveop = oTrue;
             app.Quit(ref Saveop, ref missing, ref missing);
 
                 app = null;

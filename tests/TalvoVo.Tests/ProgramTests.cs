@@ -47,7 +47,7 @@ namespace TalvoVo.Tests
         public void MainWritesBooksXmlIntoNewDoc()
         {
             RunMain();
-            Assert.Equal(Books, File.ReadAllText(Path.Combine(dir, "new.doc")));
+            Assert.Equal(Environment.NewLine + Books, File.ReadAllText(Path.Combine(dir, "new.doc")));
         }
 
         [Fact]
