@@ -10,8 +10,8 @@ namespace TalvoVo
 {
     internal class GenerationInDoc
     {
-        private Application wordApp;
-        private Document wordDoc;
+        Application wordApp;
+        Document wordDoc;
 
         public void CreatedFileDoc(string nameFile)
         {
@@ -48,8 +48,6 @@ namespace TalvoVo
 
         public void SaveFile(object saveName)
         {
-            Word.Application app = wordApp;
-            
             object missing = Missing.Value;
             object oTrue = true;
 
@@ -58,10 +56,9 @@ namespace TalvoVo
                 ref missing, ref missing, ref missing, ref missing, ref missing,
                 ref missing, ref missing, ref missing);
 
-            object Saveop = oTrue;
-            app.Quit(ref Saveop, ref missing, ref missing);
+            wordApp.Quit(ref oTrue, ref missing, ref missing);
 
-                app = null;
+            wordApp = null;
 
             Console.WriteLine(wordDoc);
         }
